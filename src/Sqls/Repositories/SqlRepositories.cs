@@ -1,4 +1,4 @@
-using Hnut.Configuration;
+using Soltetia.Configuration;
 using Layers.Data.Core.Contexts;
 using Layers.Data.Models.PveCrm;
 using Layers.Data.Models.PveCrm.Views;
