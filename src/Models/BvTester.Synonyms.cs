@@ -1,0 +1,7 @@
+namespace Layers.Data.Models.BvTester.Synonyms
+{
+    public class TokenSynonym
+    {
+        public string ID { get; set; }
+    }
+}

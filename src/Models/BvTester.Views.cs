@@ -1,0 +1,7 @@
+namespace Layers.Data.Models.BvTester.Views
+{
+    public class TokenView
+    {
+        public string ID { get; set; }
+    }
+}

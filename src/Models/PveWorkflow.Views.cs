@@ -1,0 +1,7 @@
+namespace Layers.Data.Models.PveWorkflow.Views
+{
+    public class AdminsTopView
+    {
+        public string ID { get; set; }
+    }
+}

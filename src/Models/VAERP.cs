@@ -1,0 +1,7 @@
+namespace Layers.Data.Models.VAERP
+{
+    public class PRILAVELPurchase
+    {
+        public string ID { get; set; }
+    }
+}
