@@ -52,9 +52,10 @@ namespace Layers.Data.Core.Sqls
             PKeyAttribute pKeyModel = GetPKeyAttribute(pkeyType);
             var _repository = repository as SqlRepository;
             string sql = String.Format(@"
+begin tran;
 declare @value int;
 declare @oldDay int;
-select @value = [Value],@oldDay = [DAY] from [Primarykeys] where name = @Name;
+select @value = [Value],@oldDay = [DAY] from [Primarykeys] with (updlock, holdlock) where name = @Name;
 
 if @value is null 
 begin
@@ -62,12 +63,12 @@ begin
     insert into [Primarykeys]
         ([Name],[Type],[Length],[Value],[day])
 	values
-        (@Name, @Type, @Length, @value, DAY(getdate()));
+        (@Name, @Type, @Length, @value, @Today);
 end
 else
 begin
 
-	declare @day int  = DAY(getdate());
+	declare @day int  = @Today;
 	if @Type = {0} and @day !=@oldDay
 	begin
 		set @value = @quantity;
@@ -84,6 +85,7 @@ begin
         [Day]=@day
     where Name =@Name;
 end
+commit tran;
 select @value;", (int)PKeyMode.Date);
             // The SQL reads the current value, resets it to @quantity when the mode is Date and
             // the stored day of month differs from today's, otherwise adds @quantity, and returns
@@ -98,12 +100,13 @@ select @value;", (int)PKeyMode.Date);
             cmd.Parameters.Add(new SqlParameter("@Type", _Type));
             cmd.Parameters.Add(new SqlParameter("@Length", _Length));
             cmd.Parameters.Add(new SqlParameter("@quantity", quantity));
+            cmd.Parameters.Add(new SqlParameter("@Today", DateTime.Now.Day));
             cmd.CommandText = sql;
             if (dbConnection.State != ConnectionState.Open) dbConnection.Open();
             int Val;
-            // With isSelfTrans the read and update run in their own serializable transaction, so
-            // two callers cannot read the same value before either writes it. Otherwise the
-            // command only joins a transaction already open on the context.
+            // The batch reads the row under an update lock held to its end, so two callers cannot
+            // read the same value before either writes it. With isSelfTrans it runs in its own
+            // serializable transaction; otherwise it joins a transaction already open on the context.
             if (isSelfTrans)
             {
                 using (var transaction = _repository.DbContext.Database.BeginTransaction(IsolationLevel.Serializable))
@@ -148,10 +151,8 @@ select @value;", (int)PKeyMode.Date);
             int _length = pKeyModel.Length;
             int val = d.Item2;
             string _name = pKeyModel.Name;
-            // The date part uses the local clock of this process while the day reset uses the
-            // server's getdate(), so near midnight the prefix and the counter can fall on
-            // different days. PadLeft only pads and never truncates, so a value longer than Length
-            // is written in full.
+            // The date part and the day reset both use the local clock of this process. PadLeft
+            // only pads and never truncates, so a value longer than Length is written in full.
             if (pKeyModel.Type == PKeyMode.Date) return _name + DateTime.Now.ToString(dateFormat) + val.ToString().PadLeft(_length, '0');
 
             return _name + val.ToString().PadLeft(_length, '0');
