@@ -30,8 +30,6 @@ namespace Layers.Data.Core.Sqls
         /// </summary>
         public PKeyAttribute(string name, int length = 10) : this(name, PKeyMode.Normal, length)
         {
-            Name = name;
-            Length = length;
         }
 
     }
@@ -90,15 +88,11 @@ select @value;", (int)PKeyMode.Date);
             // The SQL reads the current value, resets it to @quantity when the mode is Date and
             // the stored day of month differs from today's, otherwise adds @quantity, and returns
             // the new last value. A missing row is inserted with @quantity as its first value.
-            string _Name = pKeyModel.Name;
-            int _Type = (int)pKeyModel.Type;
-            int _Length = pKeyModel.Length;
-
             DbConnection dbConnection = _repository.DbContext.Database.GetDbConnection();
             DbCommand cmd = dbConnection.CreateCommand();
-            cmd.Parameters.Add(new SqlParameter("@Name", _Name));
-            cmd.Parameters.Add(new SqlParameter("@Type", _Type));
-            cmd.Parameters.Add(new SqlParameter("@Length", _Length));
+            cmd.Parameters.Add(new SqlParameter("@Name", pKeyModel.Name));
+            cmd.Parameters.Add(new SqlParameter("@Type", (int)pKeyModel.Type));
+            cmd.Parameters.Add(new SqlParameter("@Length", pKeyModel.Length));
             cmd.Parameters.Add(new SqlParameter("@quantity", quantity));
             cmd.Parameters.Add(new SqlParameter("@Today", DateTime.Now.Day));
             cmd.CommandText = sql;
