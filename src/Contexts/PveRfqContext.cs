@@ -13,8 +13,8 @@ using Layers.Data.Models.PveRfq.FuncViews;
 namespace Layers.Data.Core.Contexts
 {
     /// <summary>
-    /// The class is named PveRfqContext, not the name in the file path. Callers refer to it by the
-    /// class name.
+    /// Maps the inquiry and quote database, its logs, the views it reads from the other databases
+    /// and its table functions.
     /// </summary>
     public class PveRfqContext : SqlDbContext
     {

@@ -18,9 +18,6 @@ namespace Layers.Data.Core.Contexts
         }
 
         #region 表
-        /// <summary>
-        /// The only set without a summary in this context.
-        /// </summary>
         public DbSet<CheckOperating> CheckOperatings { get; set; }
         /// <summary>
         /// 报关明细表
